@@ -197,11 +197,6 @@ namespace UnityEngine
 		{
 			return new Vector3(v.x, v.y, 0f);
 		}
-
-		public override string ToString()
-		{
-			return System.FormattableString.Invariant($"({x:0.##}, {y:0.##})");
-		}
 	}
 
 	public struct Vector3

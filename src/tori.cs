@@ -57,21 +57,21 @@ public class tori : UnityEngine.MonoBehaviour
 		}
 		if (won)
 		{
-			mystatic.ypara += speedv * UnityEngine.Time.deltaTime;
+			mystatic.myvec.y += speedv * UnityEngine.Time.deltaTime;
 		}
 		if (son)
 		{
-			mystatic.ypara -= speedv * UnityEngine.Time.deltaTime;
+			mystatic.myvec.y -= speedv * UnityEngine.Time.deltaTime;
 		}
 		if (aon)
 		{
-			mystatic.xpara -= speedv * UnityEngine.Time.deltaTime;
+			mystatic.myvec.x -= speedv * UnityEngine.Time.deltaTime;
 		}
 		if (don)
 		{
-			mystatic.xpara += speedv * UnityEngine.Time.deltaTime;
+			mystatic.myvec.x += speedv * UnityEngine.Time.deltaTime;
 		}
-		// myvec comes from gettouch's clamped pointer position.
+		// myvec comes from gettouch's clamped pointer position, moved by the keys above.
 		base.transform.localPosition = mystatic.myvec;
 		if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Space))
 		{

@@ -122,6 +122,8 @@ public class GameTests
 		Xunit.Assert.Equal(1f, Find("triangle").transform.rotation.z, 0.001f);
 		AssertAt(100f, -230f, Find("tori"));
 		AssertAt(-100f, -18f, Pictures("bigpic2")[9]);
+		Run("key D", "key W");
+		AssertAt(100f + 50f / 30f, -230f + 50f / 30f, Find("tori"));
 	}
 
 	[Xunit.Fact]

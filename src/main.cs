@@ -36,14 +36,14 @@ public class main : UnityEngine.MonoBehaviour
         wanhuap.enabled = false;
         // Of the 24 slots, only the ten indices listed below get tiles; the other slots stay null.
         picarr = new UnityEngine.GameObject[24];
-        UnityEngine.GameObject gameObject = UnityEngine.Resources.Load("uipic") as UnityEngine.GameObject;
-        UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("bigpic2");
+        UnityEngine.GameObject uipic = UnityEngine.Resources.Load("uipic") as UnityEngine.GameObject;
+        UnityEngine.GameObject bigpic2 = UnityEngine.GameObject.Find("bigpic2");
         for (int i = 0; i < 18; i++)
         {
             // Indices run as three rows of six (row = i/6). Only these ten cells get a tile.
             if (i == 0 || i == 1 || i == 6 || i == 7 || i == 9 || i == 10 || i == 11 || i == 8 || i == 16 || i == 15)
             {
-                picarr[i] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(gameObject);
+                picarr[i] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(uipic);
                 // Every tile in a row shares one centre. Odd rows shift x by 225 (1.5*150), and
                 // each row rises 129.9 (150*0.866). E.g. i=7 is row 1, giving (70, -0.1).
                 picarr[i].transform.localPosition = new UnityEngine.Vector3(-155f + UnityEngine.Mathf.Floor(i / 6) % 2f * 1.5f * 150f, -130f + UnityEngine.Mathf.Floor(i / 6) * 150f * 0.866f, 0f);
@@ -59,7 +59,7 @@ public class main : UnityEngine.MonoBehaviour
                 }
                 // Passing false keeps the local position and rotation set above relative to the
                 // new parent.
-                picarr[i].transform.SetParent(gameObject2.transform, false);
+                picarr[i].transform.SetParent(bigpic2.transform, false);
                 picarr[i].name = "uipic" + i;
             }
         }
@@ -70,14 +70,14 @@ public class main : UnityEngine.MonoBehaviour
         UnityEngine.Debug.Log("initx=" + mystatic.initx);
         UnityEngine.Debug.Log("inity=" + mystatic.inity);
         picarr_sta = new UnityEngine.GameObject[24];
-        UnityEngine.GameObject gameObject3 = UnityEngine.Resources.Load("initpic") as UnityEngine.GameObject;
-        UnityEngine.GameObject gameObject4 = UnityEngine.GameObject.Find("bigpic1");
+        UnityEngine.GameObject initpic = UnityEngine.Resources.Load("initpic") as UnityEngine.GameObject;
+        UnityEngine.GameObject bigpic1 = UnityEngine.GameObject.Find("bigpic1");
         // Same layout with initpic tiles under bigpic1, the target view.
         for (int j = 0; j < 18; j++)
         {
             if (j == 0 || j == 1 || j == 6 || j == 7 || j == 9 || j == 10 || j == 11 || j == 8 || j == 16 || j == 15)
             {
-                picarr_sta[j] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(gameObject3);
+                picarr_sta[j] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(initpic);
                 picarr_sta[j].transform.localPosition = new UnityEngine.Vector3(-155f + UnityEngine.Mathf.Floor(j / 6) % 2f * 1.5f * 150f, -130f + UnityEngine.Mathf.Floor(j / 6) * 150f * 0.866f, 0f);
                 if (j % 2 == 0)
                 {
@@ -87,17 +87,17 @@ public class main : UnityEngine.MonoBehaviour
                 {
                     picarr_sta[j].transform.Rotate(0f, 180f, j * 60);
                 }
-                picarr_sta[j].transform.SetParent(gameObject4.transform, false);
+                picarr_sta[j].transform.SetParent(bigpic1.transform, false);
                 picarr_sta[j].name = "initpic" + j;
             }
         }
         startpicarr = new UnityEngine.GameObject[6];
-        UnityEngine.GameObject gameObject5 = UnityEngine.Resources.Load("startpic") as UnityEngine.GameObject;
-        UnityEngine.GameObject gameObject6 = UnityEngine.GameObject.Find("pixel");
+        UnityEngine.GameObject startpic = UnityEngine.Resources.Load("startpic") as UnityEngine.GameObject;
+        UnityEngine.GameObject pixel = UnityEngine.GameObject.Find("pixel");
         // Six wedges rotated about one point under pixel form the start-screen hexagon.
         for (int k = 0; k < 6; k++)
         {
-            startpicarr[k] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(gameObject5);
+            startpicarr[k] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(startpic);
             if (k % 2 == 0)
             {
                 startpicarr[k].transform.Rotate(0f, 0f, k * 60);
@@ -106,7 +106,7 @@ public class main : UnityEngine.MonoBehaviour
             {
                 startpicarr[k].transform.Rotate(0f, 180f, k * 60);
             }
-            startpicarr[k].transform.SetParent(gameObject6.transform, false);
+            startpicarr[k].transform.SetParent(pixel.transform, false);
         }
     }
 

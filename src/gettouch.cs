@@ -56,24 +56,26 @@ public class gettouch : UnityEngine.MonoBehaviour, UnityEngine.EventSystems.IPoi
         if (canvas == null)
         {
             canvas = UnityEngine.GameObject.Find("wanhua").GetComponent<UnityEngine.Canvas>();
-            rect = (canvas.transform as UnityEngine.RectTransform);
+            rect = canvas.transform as UnityEngine.RectTransform;
             myrect = GetComponent<UnityEngine.RectTransform>();
             torirect = UnityEngine.GameObject.Find("tori").GetComponent<UnityEngine.RectTransform>();
         }
         // Keeps x within ±(width/2 - tori width/2), e.g. width 600 and tori 50 give [-275, 275]. y
         // uses the same bounds shifted down by 248, which tori.cs adds back when deriving ypara.
-        UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);		float num = System.Math.Min(System.Math.Max(-myrect.rect.width / 2f + torirect.rect.width / 2f, mynewvec.x), myrect.rect.width / 2f - torirect.rect.width / 2f);
-		float num2 = System.Math.Min(System.Math.Max(-myrect.rect.height / 2f + torirect.rect.height / 2f - 248, mynewvec.y), myrect.rect.height / 2f - torirect.rect.height / 2f - 248);
-		mystatic.myvec = new UnityEngine.Vector2(num, num2);
+        UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);
+		float x = System.Math.Min(System.Math.Max(-myrect.rect.width / 2f + torirect.rect.width / 2f, mynewvec.x), myrect.rect.width / 2f - torirect.rect.width / 2f);
+		float y = System.Math.Min(System.Math.Max(-myrect.rect.height / 2f + torirect.rect.height / 2f - 248, mynewvec.y), myrect.rect.height / 2f - torirect.rect.height / 2f - 248);
+		mystatic.myvec = new UnityEngine.Vector2(x, y);
         mystatic.tips = "使上方图片相同";
         mystatic.touching = true;
 	}
 
 	public void OnDrag(UnityEngine.EventSystems.PointerEventData eventdata)
 	{
-		UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);		float num = System.Math.Min(System.Math.Max(-myrect.rect.width / 2f + torirect.rect.width / 2f, mynewvec.x), myrect.rect.width / 2f - torirect.rect.width / 2f);
-		float num2 = System.Math.Min(System.Math.Max(-myrect.rect.height / 2f + torirect.rect.height / 2f - 248, mynewvec.y), myrect.rect.height / 2f - torirect.rect.height / 2f - 248);
-		mystatic.myvec = new UnityEngine.Vector2(num, num2);
+		UnityEngine.RectTransformUtility.ScreenPointToLocalPointInRectangle(rect, eventdata.position, eventdata.pressEventCamera, out mynewvec);
+		float x = System.Math.Min(System.Math.Max(-myrect.rect.width / 2f + torirect.rect.width / 2f, mynewvec.x), myrect.rect.width / 2f - torirect.rect.width / 2f);
+		float y = System.Math.Min(System.Math.Max(-myrect.rect.height / 2f + torirect.rect.height / 2f - 248, mynewvec.y), myrect.rect.height / 2f - torirect.rect.height / 2f - 248);
+		mystatic.myvec = new UnityEngine.Vector2(x, y);
 		mystatic.touching = true;
         mystatic.tips = "使上方图片相同";
 	}
@@ -86,8 +88,8 @@ public class gettouch : UnityEngine.MonoBehaviour, UnityEngine.EventSystems.IPoi
         mystatic.touching = false;
         // Distance between the player offset and the target offset. A win needs less than 10, so
         // offsets of 6 and 8 (distance exactly 10) still miss.
-        double num = System.Math.Sqrt((mystatic.xpara - mystatic.initx) * (mystatic.xpara - mystatic.initx) + (mystatic.ypara - mystatic.inity) * (mystatic.ypara - mystatic.inity));
-        if(-10<num && num < 10)
+        double distance = System.Math.Sqrt((mystatic.xpara - mystatic.initx) * (mystatic.xpara - mystatic.initx) + (mystatic.ypara - mystatic.inity) * (mystatic.ypara - mystatic.inity));
+        if(-10<distance && distance < 10)
         {
             UnityEngine.Debug.Log("win");        
             UnityEngine.Debug.Log("mystatic.initx="+ mystatic.initx);

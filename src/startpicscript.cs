@@ -12,8 +12,7 @@ public class startpicscript : UnityEngine.MonoBehaviour
 
 	private void Start()
 	{
-		UnityEngine.UI.Image component = GetComponent<UnityEngine.UI.Image>();
-		component.sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);
+		GetComponent<UnityEngine.UI.Image>().sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);
 		nowurl = mystatic.myurl;
 		startp = UnityEngine.GameObject.Find("startmenu").GetComponent<UnityEngine.Canvas>();
 		img = GetComponent<UnityEngine.UI.Image>();
@@ -23,8 +22,7 @@ public class startpicscript : UnityEngine.MonoBehaviour
 	{
 		if (nowurl != mystatic.myurl)
 		{
-			UnityEngine.UI.Image component = GetComponent<UnityEngine.UI.Image>();
-			component.sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);
+			GetComponent<UnityEngine.UI.Image>().sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);
 			nowurl = mystatic.myurl;
 		}
 		// Animates only while the start canvas is shown. Otherwise the image is hidden.

@@ -13,7 +13,7 @@ public class initpics : UnityEngine.MonoBehaviour
 	private void Start()
 	{
 		GetComponent<UnityEngine.UI.Image>().sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);
-		base.transform.localPosition = new UnityEngine.Vector2(-mystatic.initx, -mystatic.inity);
+		transform.localPosition = new UnityEngine.Vector2(-mystatic.initx, -mystatic.inity);
 		nowurl = mystatic.myurl;
 		parax = mystatic.initx;
 		paray = mystatic.inity;
@@ -29,7 +29,7 @@ public class initpics : UnityEngine.MonoBehaviour
 		// Repositions only when both initx and inity differ from the cached pair.
 		if (parax != mystatic.initx && paray != mystatic.inity)
 		{
-			base.transform.localPosition = new UnityEngine.Vector2(-mystatic.initx, -mystatic.inity);
+			transform.localPosition = new UnityEngine.Vector2(-mystatic.initx, -mystatic.inity);
 			parax = mystatic.initx;
 			paray = mystatic.inity;
 		}

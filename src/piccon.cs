@@ -13,7 +13,7 @@ public class piccon : UnityEngine.MonoBehaviour
 	{
 		// Set every frame. The picture sits at the negated player offset, matching initpics when
 		// xpara and ypara equal initx and inity.
-		base.transform.localPosition = new UnityEngine.Vector2(-mystatic.xpara, -mystatic.ypara);
+		transform.localPosition = new UnityEngine.Vector2(-mystatic.xpara, -mystatic.ypara);
 		if (nowurl != mystatic.myurl)
 		{
 			GetComponent<UnityEngine.UI.Image>().sprite = UnityEngine.Resources.Load<UnityEngine.Sprite>(mystatic.myurl);

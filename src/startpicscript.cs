@@ -35,7 +35,7 @@ public class startpicscript : UnityEngine.MonoBehaviour
 			// Moves 0.5 per frame, about 15 per second at main's 30 fps target. The check comes
 			// after the move, so it reverses at 150.5 and -150.5.
 			parax += vv;
-			base.transform.localPosition = new UnityEngine.Vector3(parax, 0f, 0f);
+			transform.localPosition = new UnityEngine.Vector3(parax, 0f, 0f);
 			if (parax > 150f)
 			{
 				vv = -0.5f;

@@ -72,14 +72,14 @@ public class tori : UnityEngine.MonoBehaviour
 			mystatic.myvec.x += speedv * UnityEngine.Time.deltaTime;
 		}
 		// myvec comes from gettouch's clamped pointer position, moved by the keys above.
-		base.transform.localPosition = mystatic.myvec;
+		transform.localPosition = mystatic.myvec;
 		if (UnityEngine.Input.GetKeyUp(UnityEngine.KeyCode.Space))
 		{
-			UnityEngine.Debug.Log(base.transform.localPosition);
+			UnityEngine.Debug.Log(transform.localPosition);
 		}
-		mystatic.xpara = base.transform.localPosition.x;
+		mystatic.xpara = transform.localPosition.x;
 		// Adding 248 cancels the downward shift in gettouch's clamp, so a myvec y of -248 gives
 		// ypara 0.
-		mystatic.ypara = base.transform.localPosition.y + 248;
+		mystatic.ypara = transform.localPosition.y + 248;
 	}
 }

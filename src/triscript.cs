@@ -9,14 +9,14 @@ public class triscript : UnityEngine.MonoBehaviour
 		// Rotated 180° about z while the pointer is down, and 0 otherwise.
 		if (!mystatic.touching)
 		{
-			if (base.transform.rotation.z != 0f)
+			if (transform.rotation.z != 0f)
 			{
-				base.transform.rotation = UnityEngine.Quaternion.Euler(new UnityEngine.Vector3(0f, 0f, 0f));
+				transform.rotation = UnityEngine.Quaternion.Euler(new UnityEngine.Vector3(0f, 0f, 0f));
 			}
 		}
-		else if (base.transform.rotation.z != 180f)
+		else if (transform.rotation.z != 180f)
 		{
-			base.transform.rotation = UnityEngine.Quaternion.Euler(new UnityEngine.Vector3(0f, 0f, 180f));
+			transform.rotation = UnityEngine.Quaternion.Euler(new UnityEngine.Vector3(0f, 0f, 180f));
 		}
 	}
 }

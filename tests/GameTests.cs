@@ -1,7 +1,7 @@
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each job of the game, run through the example's scene and typed commands.
+/// Each thing the player does, run through the example's scene and typed commands.
 /// </summary>
 public class GameTests
 {
